@@ -474,6 +474,53 @@ namespace AxXMDFViewerAXLib {
     }
 
     /// <summary>
+    /// CreateSink advises this on the control's connection point. Each call becomes the matching
+    /// event object, raised with the control as sender; a key value the handler changes goes back
+    /// to the control through the by-ref argument.
+    /// </summary>
+    public class AxXMDFViewerAXEventMulticaster : XMDFViewerAXLib._DXMDFViewerAXEvents {
+        
+        private AxXMDFViewerAX parent;
+        
+        public AxXMDFViewerAXEventMulticaster(AxXMDFViewerAX parent) {
+            this.parent = parent;
+        }
+        
+        public virtual void KeyDown(ref short keyCode, short shift) {
+            _DXMDFViewerAXEvents_KeyDownEvent keydownEvent = new _DXMDFViewerAXEvents_KeyDownEvent(keyCode, shift);
+            this.parent.RaiseOnKeyDownEvent(this.parent, keydownEvent);
+            keyCode = keydownEvent.keyCode;
+        }
+        
+        public virtual void KeyPress(ref short keyAscii) {
+            _DXMDFViewerAXEvents_KeyPressEvent keypressEvent = new _DXMDFViewerAXEvents_KeyPressEvent(keyAscii);
+            this.parent.RaiseOnKeyPressEvent(this.parent, keypressEvent);
+            keyAscii = keypressEvent.keyAscii;
+        }
+        
+        public virtual void KeyUp(ref short keyCode, short shift) {
+            _DXMDFViewerAXEvents_KeyUpEvent keyupEvent = new _DXMDFViewerAXEvents_KeyUpEvent(keyCode, shift);
+            this.parent.RaiseOnKeyUpEvent(this.parent, keyupEvent);
+            keyCode = keyupEvent.keyCode;
+        }
+        
+        public virtual void MouseDown(short button, short shift, int x, int y) {
+            _DXMDFViewerAXEvents_MouseDownEvent mousedownEvent = new _DXMDFViewerAXEvents_MouseDownEvent(button, shift, x, y);
+            this.parent.RaiseOnMouseDownEvent(this.parent, mousedownEvent);
+        }
+        
+        public virtual void MouseMove(short button, short shift, int x, int y) {
+            _DXMDFViewerAXEvents_MouseMoveEvent mousemoveEvent = new _DXMDFViewerAXEvents_MouseMoveEvent(button, shift, x, y);
+            this.parent.RaiseOnMouseMoveEvent(this.parent, mousemoveEvent);
+        }
+        
+        public virtual void MouseUp(short button, short shift, int x, int y) {
+            _DXMDFViewerAXEvents_MouseUpEvent mouseupEvent = new _DXMDFViewerAXEvents_MouseUpEvent(button, shift, x, y);
+            this.parent.RaiseOnMouseUpEvent(this.parent, mouseupEvent);
+        }
+    }
+    
+    /// <summary>
     /// The argument classes expose public fields rather than properties, which keeps the same field
     /// names the event interface uses. Handlers receive the instance created for that one event.
     /// </summary>

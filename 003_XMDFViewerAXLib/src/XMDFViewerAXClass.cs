@@ -177,8 +177,27 @@ namespace XMDFViewerAXLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern int GetLinkInfo(ref int isSpread, ref int currentPageExpress, ref int currentPageLinkViewID, ref int pairPageLinkViewID, [MarshalAs(UnmanagedType.BStr)] ref string currentPageLinkUcs2, [MarshalAs(UnmanagedType.BStr)] ref string pairPageLinkUcs2);
 
+		/// <summary>
+		/// Explicit, since the class's MouseMove is the event of _DXMDFViewerAXEvents_Event.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(35)]
-		public virtual extern int MouseMove([In] int hBigImage, [In] short xx, [In] short yy);
+		extern int _DXMDFViewerAX.MouseMove([In] int hBigImage, [In] short xx, [In] short yy);
+
+		/// <summary>
+		/// The runtime routes these to _DXMDFViewerAXEvents_EventProvider, as named by
+		/// _DXMDFViewerAXEvents_Event.
+		/// </summary>
+		public virtual extern event _DXMDFViewerAXEvents_KeyDownEventHandler KeyDown;
+
+		public virtual extern event _DXMDFViewerAXEvents_KeyPressEventHandler KeyPress;
+
+		public virtual extern event _DXMDFViewerAXEvents_KeyUpEventHandler KeyUp;
+
+		public virtual extern event _DXMDFViewerAXEvents_MouseDownEventHandler MouseDown;
+
+		public virtual extern event _DXMDFViewerAXEvents_MouseMoveEventHandler MouseMove;
+
+		public virtual extern event _DXMDFViewerAXEvents_MouseUpEventHandler MouseUp;
 	}
 }

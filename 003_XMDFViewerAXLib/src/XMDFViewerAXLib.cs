@@ -221,4 +221,38 @@ namespace XMDFViewerAXLib
     /// </summary>
     [ComVisible(false)]
     public delegate void _DXMDFViewerAXEvents_MouseUpEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+    
+    /// <summary>
+    /// The coclass interface. It carries _DXMDFViewerAX's Guid, and `new XMDFViewerAX()` creates
+    /// the class named by CoClass.
+    /// </summary>
+    [Guid("23E00D32-23AC-44E7-A784-FAF822F04954")]
+    [ComImport()]
+    [CoClass(typeof(XMDFViewerAXClass))]
+    public interface XMDFViewerAX : _DXMDFViewerAX, _DXMDFViewerAXEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The runtime routes += and -= on the COM object to the event provider named here, which
+    /// advises sinks on the connection point of _DXMDFViewerAXEvents.
+    /// </summary>
+    [ComEventInterface(typeof(_DXMDFViewerAXEvents), typeof(_DXMDFViewerAXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DXMDFViewerAXEvents_Event
+    {
+        
+        event _DXMDFViewerAXEvents_KeyDownEventHandler KeyDown;
+        
+        event _DXMDFViewerAXEvents_KeyPressEventHandler KeyPress;
+        
+        event _DXMDFViewerAXEvents_KeyUpEventHandler KeyUp;
+        
+        event _DXMDFViewerAXEvents_MouseDownEventHandler MouseDown;
+        
+        event _DXMDFViewerAXEvents_MouseMoveEventHandler MouseMove;
+        
+        event _DXMDFViewerAXEvents_MouseUpEventHandler MouseUp;
+    }
 }
