@@ -63,16 +63,14 @@ namespace AxXMDFViewerAXLib {
             }
             // The status code is returned unchanged. No wrapper here inspects it, so callers must
             // check it themselves and can use GetXmdfError for detail.
-            int pRetVal = this.ocx.PointerMove(handle, xx, yy);
-            return pRetVal;
+            return this.ocx.PointerMove(handle, xx, yy);
         }
         
         public virtual int SetHorizonFit(int bSet) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetHorizonFit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetHorizonFit(bSet);
-            return pRetVal;
+            return this.ocx.SetHorizonFit(bSet);
         }
         
         /// <summary>
@@ -89,8 +87,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLinkInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetLinkInfo(ref isSpread, ref currentPageExpress, ref currentPageLinkViewID, ref pairPageLinkViewID, ref currentPageLinkUcs2, ref pairPageLinkUcs2);
-            return pRetVal;
+            return this.ocx.GetLinkInfo(ref isSpread, ref currentPageExpress, ref currentPageLinkViewID, ref pairPageLinkViewID, ref currentPageLinkUcs2, ref pairPageLinkUcs2);
         }
         
         /// <summary>
@@ -101,8 +98,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MouseMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.MouseMove(hBigImage, xx, yy);
-            return pRetVal;
+            return this.ocx.MouseMove(hBigImage, xx, yy);
         }
         
         /// <summary>
@@ -124,8 +120,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenBook", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.OpenBook(contentName, rootName, bookmark, binding);
-            return pRetVal;
+            return this.ocx.OpenBook(contentName, rootName, bookmark, binding);
         }
         
         /// <summary>
@@ -135,8 +130,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseBook", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.CloseBook(handle);
-            return pRetVal;
+            return this.ocx.CloseBook(handle);
         }
         
         /// <summary>
@@ -147,56 +141,49 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetXmdfError", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetXmdfError();
-            return pRetVal;
+            return this.ocx.GetXmdfError();
         }
         
         public virtual int PointerPress(int handle, short xx, short yy) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PointerPress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.PointerPress(handle, xx, yy);
-            return pRetVal;
+            return this.ocx.PointerPress(handle, xx, yy);
         }
         
         public virtual int PointerRelease(int handle, short xx, short yy) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PointerRelease", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.PointerRelease(handle, xx, yy);
-            return pRetVal;
+            return this.ocx.PointerRelease(handle, xx, yy);
         }
         
         public virtual string GetEventParameter(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEventParameter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetEventParameter(handle);
-            return pRetVal;
+            return this.ocx.GetEventParameter(handle);
         }
         
         public virtual int GetContentSize(int handle, int kind, int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetContentSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetContentSize(handle, kind, index);
-            return pRetVal;
+            return this.ocx.GetContentSize(handle, kind, index);
         }
         
         public virtual int GetCurrentPosition(int handle, int kind) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentPosition", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetCurrentPosition(handle, kind);
-            return pRetVal;
+            return this.ocx.GetCurrentPosition(handle, kind);
         }
         
         public virtual int JumpPosition(int handle, int kind, int index, int pos) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("JumpPosition", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.JumpPosition(handle, kind, index, pos);
-            return pRetVal;
+            return this.ocx.JumpPosition(handle, kind, index, pos);
         }
         
         public virtual int CheckNeighbor(
@@ -205,8 +192,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckNeighbor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.CheckNeighbor(handle, kind);
-            return pRetVal;
+            return this.ocx.CheckNeighbor(handle, kind);
         }
         
         public virtual int JumpNeighbor(
@@ -215,120 +201,105 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("JumpNeighbor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.JumpNeighbor(handle, kind);
-            return pRetVal;
+            return this.ocx.JumpNeighbor(handle, kind);
         }
         
         public virtual string GetBookmark(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBookmark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetBookmark(handle);
-            return pRetVal;
+            return this.ocx.GetBookmark(handle);
         }
         
         public virtual int JumpBookmark(int handle, string bookmark) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("JumpBookmark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.JumpBookmark(handle, bookmark);
-            return pRetVal;
+            return this.ocx.JumpBookmark(handle, bookmark);
         }
         
         public virtual string GetTitleName(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTitleName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetTitleName(handle);
-            return pRetVal;
+            return this.ocx.GetTitleName(handle);
         }
         
         public virtual int GetCharInfoNumber(int handle, int kind) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCharInfoNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetCharInfoNumber(handle, kind);
-            return pRetVal;
+            return this.ocx.GetCharInfoNumber(handle, kind);
         }
         
         public virtual string GetCharInfoString(int handle, int kind) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCharInfoString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetCharInfoString(handle, kind);
-            return pRetVal;
+            return this.ocx.GetCharInfoString(handle, kind);
         }
         
         public virtual int SetCharInfoNumber(int kind, int value) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCharInfoNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetCharInfoNumber(kind, value);
-            return pRetVal;
+            return this.ocx.SetCharInfoNumber(kind, value);
         }
         
         public virtual int SetCharInfoString(int kind, string value) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCharInfoString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetCharInfoString(kind, value);
-            return pRetVal;
+            return this.ocx.SetCharInfoString(kind, value);
         }
         
         public virtual int ResetCharInfo(int kind) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetCharInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.ResetCharInfo(kind);
-            return pRetVal;
+            return this.ocx.ResetCharInfo(kind);
         }
         
         public virtual int Relayout(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Relayout", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.Relayout(handle);
-            return pRetVal;
+            return this.ocx.Relayout(handle);
         }
         
         public virtual int GetMenuEnableItem(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuEnableItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetMenuEnableItem(handle);
-            return pRetVal;
+            return this.ocx.GetMenuEnableItem(handle);
         }
         
         public virtual int SetTemporaryPath(string path) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTemporaryPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetTemporaryPath(path);
-            return pRetVal;
+            return this.ocx.SetTemporaryPath(path);
         }
         
         public virtual int GetFlowStatus(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFlowStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetFlowStatus(handle);
-            return pRetVal;
+            return this.ocx.GetFlowStatus(handle);
         }
 
         public virtual int GetActiveStatus(int handle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetActiveStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetActiveStatus(handle);
-            return pRetVal;
+            return this.ocx.GetActiveStatus(handle);
         }
         
         public virtual int SetCanvasGeometry(int xLayout, int yLayout, int rotate) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCanvasGeometry", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetCanvasGeometry(xLayout, yLayout, rotate);
-            return pRetVal;
+            return this.ocx.SetCanvasGeometry(xLayout, yLayout, rotate);
         }
 
         /// <summary>
@@ -339,16 +310,14 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DrawPrintPage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.DrawPrintPage(handle, hDC, x, y, width, height);
-            return pRetVal;
+            return this.ocx.DrawPrintPage(handle, hDC, x, y, width, height);
         }
         
         public virtual int GetContentType(int handle, string contentName, string rootName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetContentType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetContentType(handle, contentName, rootName);
-            return pRetVal;
+            return this.ocx.GetContentType(handle, contentName, rootName);
         }
         
         /// <summary>
@@ -358,8 +327,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetS", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetS(path, data);
-            return pRetVal;
+            return this.ocx.SetS(path, data);
         }
         
         /// <summary>
@@ -370,8 +338,7 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetWindowSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetWindowSize(hBigImage, lWidth, lHeight);
-            return pRetVal;
+            return this.ocx.SetWindowSize(hBigImage, lWidth, lHeight);
         }
         
         /// <summary>
@@ -382,16 +349,14 @@ namespace AxXMDFViewerAXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetZoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.SetZoom(hBigImage, rate);
-            return pRetVal;
+            return this.ocx.SetZoom(hBigImage, rate);
         }
         
         public virtual int GetZoom(int hBigImage) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetZoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.GetZoom(hBigImage);
-            return pRetVal;
+            return this.ocx.GetZoom(hBigImage);
         }
 
         /// <summary>
@@ -505,18 +470,15 @@ namespace AxXMDFViewerAXLib {
         }
         
         public virtual void MouseDown(short button, short shift, int x, int y) {
-            _DXMDFViewerAXEvents_MouseDownEvent mousedownEvent = new _DXMDFViewerAXEvents_MouseDownEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseDownEvent(this.parent, mousedownEvent);
+            this.parent.RaiseOnMouseDownEvent(this.parent, new _DXMDFViewerAXEvents_MouseDownEvent(button, shift, x, y));
         }
         
         public virtual void MouseMove(short button, short shift, int x, int y) {
-            _DXMDFViewerAXEvents_MouseMoveEvent mousemoveEvent = new _DXMDFViewerAXEvents_MouseMoveEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseMoveEvent(this.parent, mousemoveEvent);
+            this.parent.RaiseOnMouseMoveEvent(this.parent, new _DXMDFViewerAXEvents_MouseMoveEvent(button, shift, x, y));
         }
         
         public virtual void MouseUp(short button, short shift, int x, int y) {
-            _DXMDFViewerAXEvents_MouseUpEvent mouseupEvent = new _DXMDFViewerAXEvents_MouseUpEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseUpEvent(this.parent, mouseupEvent);
+            this.parent.RaiseOnMouseUpEvent(this.parent, new _DXMDFViewerAXEvents_MouseUpEvent(button, shift, x, y));
         }
     }
     
