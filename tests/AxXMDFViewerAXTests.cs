@@ -8,7 +8,7 @@ using Stubs;
 using Xunit;
 
 /// <summary>
-/// Jobs 2 to 10: calls and events through AxXMDFViewerAX, attached to the viewer stand-in.
+/// Calls and events through AxXMDFViewerAX, attached to the viewer stand-in.
 /// </summary>
 public class AxXMDFViewerAXTests
 {
@@ -25,7 +25,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job2_UnattachedControlRaisesInvalidActiveXStateNamingTheMethod()
+	public void UnattachedControlRaisesInvalidActiveXStateNamingTheMethod()
 	{
 		AxXMDFViewerAX unattached = new AxXMDFViewerAX();
 		// On this machine GetOcx and ConnectionPointCookie fail, and each step swallows it.
@@ -38,7 +38,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job3_BookSession()
+	public void BookSession()
 	{
 		Assert.True(handle > 0);
 		Assert.Equal("Sample Book", control.GetTitleName(handle));
@@ -52,7 +52,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job4_MoveThroughABook()
+	public void MoveThroughABook()
 	{
 		Assert.Equal(3, control.GetContentSize(handle, 0, 0));
 		Assert.Equal(0, control.CheckNeighbor(handle, XMDFViewerAXStandIn.Previous));
@@ -69,7 +69,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job5_PointerInputAndLinks()
+	public void PointerInputAndLinks()
 	{
 		control.PointerPress(handle, 10, 20);
 		Assert.Equal(1, control.GetActiveStatus(handle));
@@ -87,7 +87,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job6_TextAndLayoutSettings()
+	public void TextAndLayoutSettings()
 	{
 		control.SetCharInfoNumber(1, 12);
 		control.SetCharInfoString(2, "Mincho");
@@ -108,7 +108,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job7_PrintAPage()
+	public void PrintAPage()
 	{
 		control.JumpPosition(handle, 0, 0, 2);
 		Assert.Equal(XMDFViewerAXStandIn.Ok, control.DrawPrintPage(handle, 0, 5, 6, 300, 400));
@@ -117,7 +117,7 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job8_BigImage()
+	public void BigImage()
 	{
 		control.SetWindowSize(7, 640, 480);
 		control.SetZoom(7, 150);
@@ -129,14 +129,14 @@ public class AxXMDFViewerAXTests
 	}
 
 	[Fact]
-	public void Job9_ShowAboutBoxReachesTheControl()
+	public void ShowAboutBoxReachesTheControl()
 	{
 		control.ShowAboutBox();
 		Assert.Equal(1, viewer.AboutBoxCalls);
 	}
 
 	[Fact]
-	public void Job10_EventsReachTheFormControlAndKeyChangesGoBack()
+	public void EventsReachTheFormControlAndKeyChangesGoBack()
 	{
 		List<string> log = new List<string>();
 		control.KeyDownEvent += (s, e) => { log.Add("KeyDown " + e.keyCode + " " + e.shift + " " + (s == control)); e.keyCode++; };

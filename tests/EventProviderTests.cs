@@ -5,14 +5,14 @@ using XMDFViewerAXLib;
 using Xunit;
 
 /// <summary>
-/// Jobs 11 and 12: += and -= through the _Event interfaces, on the provider the runtime creates
+/// += and -= through the _Event interfaces, on the provider the runtime creates
 /// over the COM object; here over a connection-point stand-in. A remove that would leave no sink
 /// calls Marshal.ReleaseComObject, which Mono refuses for a managed object, so one handler stays.
 /// </summary>
 public class EventProviderTests
 {
 	[Fact]
-	public void Job11_XMDFViewerEventsReachTheirHandlers()
+	public void XMDFViewerEventsReachTheirHandlers()
 	{
 		ConnectionPointStandIn<_DXMDFViewerAXEvents> point = new ConnectionPointStandIn<_DXMDFViewerAXEvents>();
 		_DXMDFViewerAXEvents_Event events = new _DXMDFViewerAXEvents_EventProvider(point);
@@ -36,7 +36,7 @@ public class EventProviderTests
 	}
 
 	[Fact]
-	public void Job12_BigImageViewerEventsAddRemoveAndDispose()
+	public void BigImageViewerEventsAddRemoveAndDispose()
 	{
 		ConnectionPointStandIn<_DBigImageViewerAXEvents> point = new ConnectionPointStandIn<_DBigImageViewerAXEvents>();
 		_DBigImageViewerAXEvents_Event events = new _DBigImageViewerAXEvents_EventProvider(point);
